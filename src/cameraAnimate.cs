@@ -20,7 +20,7 @@ public class cameraAnimate : MonoBehaviour
 
 
         // StopAll halts any other camera clip so only one drives the transform.
-        animation.Play("camera2", PlayMode.StopAll);
+        animation.Play("camera1", PlayMode.StopAll);
 
         // Both delays are fixed seconds counted from Start, not tied to clip length.
         Invoke("turnShaderOn", 4);
