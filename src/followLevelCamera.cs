@@ -21,13 +21,9 @@ public class followLevelCamera : MonoBehaviour
     public virtual void Update()
     {
         // Height is never changed; only x and z follow the target.
-        float newX = Mathf.SmoothDamp(thisTransform.position.x, target.position.x, ref velocity.x, smoothTime);
         Vector3 position = thisTransform.position;
-        position.x = newX;
-        thisTransform.position = position;
-        float newZ = Mathf.SmoothDamp(thisTransform.position.z, target.position.z, ref velocity.y, smoothTime);
-        position = thisTransform.position;
-        position.z = newZ;
+        position.x = Mathf.SmoothDamp(position.x, target.position.x, ref velocity.x, smoothTime);
+        position.z = Mathf.SmoothDamp(position.z, target.position.z, ref velocity.y, smoothTime);
         thisTransform.position = position;
     }
 }
